@@ -6,8 +6,7 @@ using System.Threading.Tasks;
 namespace GALREVAN.PortalModules.Common.Components.SystemComponent
 {
     /// <summary>
-    /// Not-found page component; the moduleViewModel argument is ignored and the same view as
-    /// System403 is returned.
+    /// Renders the not-found page; the moduleViewModel argument is not read.
     /// </summary>
     public class System404ViewComponent : BaseMvcComponent
     {
@@ -17,7 +16,7 @@ namespace GALREVAN.PortalModules.Common.Components.SystemComponent
         }
         public Task<IViewComponentResult> InvokeAsync(string moduleViewModel)
         {
-            return Task.FromResult((IViewComponentResult)View("/Views/System/Default403.cshtml"));
+            return Task.FromResult((IViewComponentResult)View("/Views/System/Default404.cshtml"));
         }
     }
 }
