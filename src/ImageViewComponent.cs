@@ -165,8 +165,7 @@ namespace GALREVAN.PortalModules.Common.Components
                 var key = imgProxyPortalSetting.ImgProxyKey;
                 var salt = imgProxyPortalSetting.ImgProxySalt;
 
-                // xl has no case here, so it falls to default and renders at 540x360, smaller than
-                // lg. Most sizes keep a 3:2 ratio, e.g. 1500x1000; portrait is 2:3.
+                // Most sizes keep a 3:2 ratio, e.g. 1500x1000; portrait is 2:3.
                 int width;
                 int height = 0;
                 switch (profile)
@@ -187,6 +186,10 @@ namespace GALREVAN.PortalModules.Common.Components
                         width = 1500;
                         height = 1000;
                         break;                   
+                    case ImageProfileEnum.xl:
+                        width = 1920;
+                        height = 1280;
+                        break;
                     case ImageProfileEnum.portrait:
                         width = 800;
                         height = 1200;

@@ -40,7 +40,7 @@ namespace GALREVAN.PortalModules.Common.Tests
         [InlineData(ImageProfileEnum.sm, "/rs:fill:540:360:1/")]
         [InlineData(ImageProfileEnum.md, "/rs:fill:1400:933:1/")]
         [InlineData(ImageProfileEnum.lg, "/rs:fill:1500:1000:1/")]
-        [InlineData(ImageProfileEnum.xl, "/rs:fill:540:360:1/")]
+        [InlineData(ImageProfileEnum.xl, "/rs:fill:1920:1280:1/")]
         [InlineData(ImageProfileEnum.portrait, "/rs:fill:800:1200:1/")]
         public void ProxyOnGivesASignedFillUrlAtTheProfileSize(ImageProfileEnum profile, string resize)
         {
