@@ -129,14 +129,14 @@ namespace GALREVAN.PortalModules.Common.Components
         public async Task<IImgProxyPortalSetting> GetImgProxyPortalSetting ()
         {
             var result = await _portalSettingService.GetPortalSetting(GetApplicationId());
-            WebPortalSetting moduleSettingDetailModel = (object)result as WebPortalSetting;
+            WebPortalSetting webPortalSetting = result as WebPortalSetting;
 
             IImgProxyPortalSetting imgProxyPortalSetting = new ImgProxyPortalSetting
             {
-                ImgProxyEnable = moduleSettingDetailModel.ImgProxyEnable,
-                ImgProxyHost = moduleSettingDetailModel.ImgProxyHost,
-                ImgProxyKey = moduleSettingDetailModel.ImgProxyKey,
-                ImgProxySalt = moduleSettingDetailModel.ImgProxySalt,
+                ImgProxyEnable = webPortalSetting.ImgProxyEnable,
+                ImgProxyHost = webPortalSetting.ImgProxyHost,
+                ImgProxyKey = webPortalSetting.ImgProxyKey,
+                ImgProxySalt = webPortalSetting.ImgProxySalt,
             };
             return imgProxyPortalSetting;
         }
