@@ -32,18 +32,18 @@ namespace GALREVAN.PortalModules.Common.Components
             var useThumbnailImage = _configuration.GetValue<bool>("UseThumbnailImage");
             var viewModel = JsonConvert.DeserializeObject<ImageConfigViewModel>(moduleViewModel);
 
-            ImageViewModel imageConfigViewModel = new ImageViewModel();
+            ImageViewModel imageViewModel;
 
             if (string.IsNullOrEmpty(viewModel.SourceImageUrl))
             {
-                imageConfigViewModel = new ImageViewModel()
+                imageViewModel = new ImageViewModel()
                 {
                     ImageUrl = GetImageDefaultUrl(),
                     HasImageUrl = false,
                     ImageId = viewModel.ImageId
                 };
 
-                return View(viewModel.MvcView, imageConfigViewModel);
+                return View(viewModel.MvcView, imageViewModel);
             }
 
             // Each call fetches the portal setting again, so one render makes four setting
@@ -64,7 +64,7 @@ namespace GALREVAN.PortalModules.Common.Components
                 tabletImageUrl = await BuildThumbImageUrlFromImageProcessor(viewModel.SourceImageUrl, viewModel.ProfileEnumTablet);
             }
 
-            imageConfigViewModel = new ImageViewModel()
+            imageViewModel = new ImageViewModel()
             {
                 ImageUrl = thumbImageUrl,
                 MobileImageUrl = mobileImageUrl,
@@ -75,7 +75,7 @@ namespace GALREVAN.PortalModules.Common.Components
                 TabletImageUrl = tabletImageUrl,
                 ImageId = viewModel.ImageId            };
 
-            return View(viewModel.MvcView, imageConfigViewModel);
+            return View(viewModel.MvcView, imageViewModel);
         }
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace GALREVAN.PortalModules.Common.Components
         /// </summary>
         public async Task<string> BuildThumbImageUrlFromImageProcessor(string imageUrl, ImageProfileEnum profileEnum)
         {
-            ThumbnailProfile thumbnailProfile = new ThumbnailProfile();
+            ThumbnailProfile thumbnailProfile;
 
             switch (profileEnum)
             {
@@ -167,7 +167,7 @@ namespace GALREVAN.PortalModules.Common.Components
 
                 // Most sizes keep a 3:2 ratio, e.g. 1500x1000; portrait is 2:3.
                 int width;
-                int height = 0;
+                int height;
                 switch (profile)
                 {
                     case ImageProfileEnum.xs:
