@@ -118,8 +118,7 @@ namespace GALREVAN.PortalModules.Common.Components
         public async Task<string> BuildThumbImageUrl(string imageUrl, ImageProfileEnum profileEnum)
         {
             var imgProxyPortalSetting = await GetImgProxyPortalSetting();
-            string url = SetDimensions(imageUrl, profileEnum, imgProxyPortalSetting);
-            return url;
+            return SetDimensions(imageUrl, profileEnum, imgProxyPortalSetting);
         }
 
         /// <summary>
@@ -155,8 +154,7 @@ namespace GALREVAN.PortalModules.Common.Components
                     return GetImageDefaultUrl();
                 }
 
-                var imgProxyEnable = imgProxyPortalSetting.ImgProxyEnable;
-                if (!imgProxyEnable)
+                if (!imgProxyPortalSetting.ImgProxyEnable)
                 {
                     return source;
                 }
